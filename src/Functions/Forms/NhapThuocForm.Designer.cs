@@ -619,6 +619,7 @@ namespace StockManager.Functions.Forms
             this.txtTimKiemSoPhieu.TabIndex = 239;
             this.txtTimKiemSoPhieu.Tag = "";
             this.txtTimKiemSoPhieu.WordWrap = false;
+            this.txtTimKiemSoPhieu.TextChanged += new System.EventHandler(this.txtTimKiemSoPhieu_TextChanged);
             // 
             // label21
             // 

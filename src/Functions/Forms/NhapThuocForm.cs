@@ -263,7 +263,7 @@ namespace StockManager.Functions.Forms
 
         /// <summary>
         /// Always returns a new detail object, never null. It uses the selected medicine, or the
-        /// first row when nothing is selected, with quantity 1. When the list is empty, Medicine is
+        /// first row when nothing is selected, with quantity 1 at its store price. When the list is empty, Medicine is
         /// an empty MedicineEntity.
         /// </summary>
         private ChiTietNhapKhoThuocEntity ParamMedicine_To_Prescription_Detail()
@@ -298,6 +298,7 @@ namespace StockManager.Functions.Forms
             {
                 entityPrescription_Detail.Medicine = entityMedicine;
                 entityPrescription_Detail.So_Luong_Nhap = 1;
+                entityPrescription_Detail.Don_Gia = entityMedicine.StorePrice;
             }
             return entityPrescription_Detail;
         }
@@ -617,6 +618,7 @@ namespace StockManager.Functions.Forms
                     entity.So_Luong_Nhap = soLuongTemp;
                     // This is the price the save step reads into Don_Gia.
                     entity.Medicine.StorePrice = temp;
+                    entity.Don_Gia = temp;
                 }
                 string strTemp = "";
                 FunctionCommon.ModifyNumber(tongTemp.ToString(), ref strTemp);

@@ -448,6 +448,10 @@ namespace StockManager.Functions.Forms
                 listPrescription_DetailPublic = pres.FKtbPrescriptionDetailtbPrescription;
                 HienThiChiTietDanhSachThuocTrongDon(listPrescription_DetailPublic);
                 SummaryPayment();
+                // As on Tạo Phiếu, the payment boxes start at "0" so the export has numbers to parse.
+                txtTongMienGiam.Text = "0";
+                txtTienKhachNop.Text = "0";
+                txtConNo.Text = "0";
                 // Only the payment fields and the export buttons are enabled here. lvMedicine and
                 // the medicine search keep their earlier state.
                 txtTienKhachNop.Enabled = true;
