@@ -7,26 +7,9 @@ namespace StockManager.Tests
 {
     public class IssueTests : ModuleFixture
     {
-        private readonly XuatThuocForm form;
-
         public IssueTests()
         {
-            form = Open<XuatThuocForm>("MD_09_03");
-        }
-
-        private T Control<T>(string name)
-        {
-            return Get<T>(form, name);
-        }
-
-        private string Text(string name)
-        {
-            return Control<Control>(name).Text;
-        }
-
-        private void Click(string button)
-        {
-            Control<Button>(button).PerformClick();
+            Open<XuatThuocForm>("MD_09_03");
         }
 
         private ListView Lines

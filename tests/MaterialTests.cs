@@ -12,8 +12,7 @@ namespace StockManager.Tests
         /// </summary>
         private void WithUsageDialog(System.Action<Form, ListView> check)
         {
-            Button viewDetail = Get<Button>(Shown<MaterialManagerForm>(), "bt_ViewDetail");
-            Answer(viewDetail.PerformClick, dialog => check(dialog, Get<ListView>(dialog, "lv_Material")));
+            Answer(() => Click("bt_ViewDetail"), dialog => check(dialog, Get<ListView>(dialog, "lv_Material")));
         }
 
         private static string[][] Rows(ListView list)

@@ -54,6 +54,24 @@ namespace StockManager.Tests
             return (T)Module.FormSpaceHolder.FormContainer[0];
         }
 
+        /// <summary>
+        /// A control of the form shown in the holder, by its field name.
+        /// </summary>
+        protected T Control<T>(string name)
+        {
+            return Get<T>(Shown<Control>(), name);
+        }
+
+        protected string Text(string name)
+        {
+            return Control<Control>(name).Text;
+        }
+
+        protected void Click(string button)
+        {
+            Control<Button>(button).PerformClick();
+        }
+
         protected static T Get<T>(object owner, string field)
         {
             return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);

@@ -9,26 +9,9 @@ namespace StockManager.Tests
 {
     public class ReceiptTests : ModuleFixture
     {
-        private readonly NhapThuocForm form;
-
         public ReceiptTests()
         {
-            form = Open<NhapThuocForm>("MD_09_02");
-        }
-
-        private T Control<T>(string name)
-        {
-            return Get<T>(form, name);
-        }
-
-        private string Text(string name)
-        {
-            return Control<Control>(name).Text;
-        }
-
-        private void Click(string button)
-        {
-            Control<Button>(button).PerformClick();
+            Open<NhapThuocForm>("MD_09_02");
         }
 
         private void PickSupplier(string name)
