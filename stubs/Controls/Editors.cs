@@ -37,6 +37,7 @@ namespace ExControls
         public ExDateTimePicker()
         {
             shownFormat = Format;
+            CustomFormat = " ";
         }
 
         public new DateTime? Value
@@ -47,7 +48,6 @@ namespace ExControls
                 setting = true;
                 isNull = !value.HasValue;
                 Format = isNull ? DateTimePickerFormat.Custom : shownFormat;
-                CustomFormat = " ";
                 if (value.HasValue) base.Value = value.Value;
                 setting = false;
             }

@@ -190,7 +190,7 @@ namespace ListViewSorter
             editSubItem = subItem;
             Rectangle cell = RectangleToScreen(CellBounds(item, subItem));
             control.Bounds = control.Parent != null ? control.Parent.RectangleToClient(cell) : cell;
-            control.Text = subItem < item.SubItems.Count ? item.SubItems[subItem].Text : "";
+            control.Text = item.SubItems[subItem].Text;
             control.Visible = true;
             control.BringToFront();
             control.Focus();
@@ -221,7 +221,6 @@ namespace ListViewSorter
             {
                 SubItemEndEditingEventArgs args = new SubItemEndEditingEventArgs(editItem, editSubItem, control.Text);
                 if (SubItemEndEditing != null) SubItemEndEditing(this, args);
-                while (editItem.SubItems.Count <= editSubItem) editItem.SubItems.Add("");
                 editItem.SubItems[editSubItem].Text = args.DisplayText;
             }
             control.Visible = false;

@@ -263,8 +263,8 @@ namespace StockManager.Functions.Forms
 
         /// <summary>
         /// Always returns a new detail object, never null. It uses the selected medicine, or the
-        /// first row when nothing is selected, with quantity 1 at its store price. When the list is empty, Medicine is
-        /// an empty MedicineEntity.
+        /// first row when nothing is selected, with quantity 1 at its store price. When the list is
+        /// empty, Medicine is an empty MedicineEntity.
         /// </summary>
         private ChiTietNhapKhoThuocEntity ParamMedicine_To_Prescription_Detail()
         {
