@@ -48,11 +48,14 @@ namespace StockManager.Tests
         }
 
         [Fact]
-        public void WalkInSaleIsIssuedWithoutPatient()
+        public void WalkInSaleRefusedForZeroPaidIsIssuedWithoutPatientOncePaid()
         {
             Click("bntTaoPhieu");
             DoubleClick(Control<ListView>("lvMedicine"), "T003");
             DoubleClick(Control<ListView>("lvMedicine"), "T004");
+            Assert.Equal("Tiền khách trả phải khác 0", Answer(() => Click("bntXuatThuoc"), Close));
+            Assert.Empty(Data.Issues);
+
             Control<TextBox>("txtTienKhachNop").Text = "15800";
             Click("bntXuatThuoc");
 
@@ -62,6 +65,20 @@ namespace StockManager.Tests
             Assert.Equal(2, issue.Bac_Si_Ke_Don);
             Assert.Equal(15800m, issue.Tong_Tien);
             Assert.Equal(new[] { (3, 1, 800m), (4, 1, 15000m) }, StoredLines(issue.Id));
+            Assert.Equal(999, Data.Medicines[2].So_Luong_Ton);
+            Assert.Equal(39, Data.Medicines[3].So_Luong_Ton);
+        }
+
+        [Fact]
+        public void DeletedLineLeavesTheSheetTotal()
+        {
+            Click("bntTaoPhieu");
+            DoubleClick(Control<ListView>("lvMedicine"), "T003");
+            DoubleClick(Control<ListView>("lvMedicine"), "T004");
+            Answer(() => DoubleClick(Lines, "Siro ho thảo dược"), Yes);
+
+            Assert.Equal(new[] { "Vitamin C 100mg" }, Codes(Lines));
+            Assert.Equal("800", Text("txtTongTien"));
         }
 
         [Fact]

@@ -142,5 +142,10 @@ namespace StockManager.Tests
         {
             dialog.DialogResult = DialogResult.OK;
         }
+
+        protected static void Yes(Form dialog)
+        {
+            dialog.DialogResult = DialogResult.Yes;
+        }
     }
 }

@@ -68,6 +68,18 @@ namespace StockManager.Tests
         }
 
         [Fact]
+        public void DeletedLineLeavesTheSavedTotal()
+        {
+            NewReceipt("T001", "T002");
+            Answer(() => DoubleClick(Control<ListView>("lv_MedicineOfPrescription"), "Amoxicillin 250mg"), Yes);
+
+            Assert.Equal("1.000", Text("txtTongTien"));
+            Click("bntOK");
+            Assert.Equal(1000m, Data.Receipts.Last().Tong_Tien);
+            Assert.Equal(new[] { (1, 1, 1000m) }, StoredLines(2));
+        }
+
+        [Fact]
         public void PendingReceiptOpensByDoubleClick()
         {
             DoubleClick(Control<ListView>("lv_Prescription"), "1");

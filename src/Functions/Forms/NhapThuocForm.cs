@@ -742,13 +742,14 @@ namespace StockManager.Functions.Forms
         
 
         /// <summary>
-        /// Double-clicking a receipt line removes it after confirmation.
+        /// Double-clicking a receipt line removes it after confirmation, then totals again.
         /// </summary>
         private void lv_MedicineOfPrescription_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             if (DialogResult.Yes == MessageBox.Show("Bạn có chắc chắn muốn xóa thuốc này trong phiếu nhập không ?", "Đa khoa số", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
             {
                 HuyThuocTrongDon();
+                SummaryPayment();
             }
         }
 

@@ -372,7 +372,6 @@ namespace StockManager.Functions.Forms
             if (isTaoMoiPhieu)
             {
                 XuatThuocChoKhachLe();
-                isTaoMoiPhieu = false;
                 lv_MedicineOfPrescription.Items.Clear();
             }
             else
@@ -565,6 +564,7 @@ namespace StockManager.Functions.Forms
                     }
                     #endregion
                     BusiService().ThemXuatKhoDuLieu(xuatKho, chiTietXuatKho);
+                    isTaoMoiPhieu = false;
                     #endregion
                 }
                 else
@@ -887,13 +887,14 @@ namespace StockManager.Functions.Forms
             SummaryPayment();
         }
         /// <summary>
-        /// Deletes only after the user confirms with Yes.
+        /// Deletes only after the user confirms with Yes, then totals again.
         /// </summary>
         private void lv_MedicineOfPrescription_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             if (DialogResult.Yes == MessageBox.Show("Bạn có chắc chắn muốn xóa thuốc này trong đơn không ?", "Đa khoa số", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
             {
                 HuyThuocTrongDon();
+                SummaryPayment();
             }
             
         }
