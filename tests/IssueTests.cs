@@ -70,7 +70,7 @@ namespace StockManager.Tests
         }
 
         [Fact]
-        public void DeletedLineLeavesTheSheetTotal()
+        public void DeletingALineRecomputesTheSheetTotal()
         {
             Click("bntTaoPhieu");
             DoubleClick(Control<ListView>("lvMedicine"), "T003");

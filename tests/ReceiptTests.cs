@@ -68,7 +68,7 @@ namespace StockManager.Tests
         }
 
         [Fact]
-        public void DeletedLineLeavesTheSavedTotal()
+        public void DeletingALineRecomputesTheSavedTotal()
         {
             NewReceipt("T001", "T002");
             Answer(() => DoubleClick(Control<ListView>("lv_MedicineOfPrescription"), "Amoxicillin 250mg"), Yes);
