@@ -33,6 +33,7 @@ namespace StockManager.Tests
             DoubleClick(Control<ListView>("lv_Prescription"), "1");
             Control<TextBox>("txtTienKhachNop").Text = "33000";
             Click("bntXuatThuoc");
+            Click("bntXuatThuoc");
 
             var issue = Assert.Single(Data.Issues);
             Assert.Equal(1, issue.Ma_Benh_Nhan);
@@ -44,7 +45,8 @@ namespace StockManager.Tests
             Assert.Equal(new[] { (1, 10, 1500m), (2, 6, 3000m) }, StoredLines(issue.Id));
             Assert.Equal(490, Data.Medicines[0].So_Luong_Ton);
             Assert.Equal(294, Data.Medicines[1].So_Luong_Ton);
-            Assert.Equal(new[] { "2" }, Codes(Get<ListView>(Open<XuatThuocForm>("MD_09_03"), "lv_Prescription")));
+            Assert.Empty(Lines.Items);
+            Assert.Equal(new[] { "2" }, Codes(Control<ListView>("lv_Prescription")));
         }
 
         [Fact]
@@ -55,8 +57,10 @@ namespace StockManager.Tests
             DoubleClick(Control<ListView>("lvMedicine"), "T004");
             Assert.Equal("Tiền khách trả phải khác 0", Answer(() => Click("bntXuatThuoc"), Close));
             Assert.Empty(Data.Issues);
+            Assert.Equal(2, Lines.Items.Count);
 
             Control<TextBox>("txtTienKhachNop").Text = "15800";
+            Click("bntXuatThuoc");
             Click("bntXuatThuoc");
 
             var issue = Assert.Single(Data.Issues);
@@ -67,6 +71,7 @@ namespace StockManager.Tests
             Assert.Equal(new[] { (3, 1, 800m), (4, 1, 15000m) }, StoredLines(issue.Id));
             Assert.Equal(999, Data.Medicines[2].So_Luong_Ton);
             Assert.Equal(39, Data.Medicines[3].So_Luong_Ton);
+            Assert.Empty(Lines.Items);
         }
 
         [Fact]
@@ -79,6 +84,26 @@ namespace StockManager.Tests
 
             Assert.Equal(new[] { "Vitamin C 100mg" }, Codes(Lines));
             Assert.Equal("800", Text("txtTongTien"));
+            Answer(() => DoubleClick(Lines, "Vitamin C 100mg"), Yes);
+            Assert.Equal("0", Text("txtTongTien"));
+        }
+
+        [Fact]
+        public void FailedExportIsShownAndKeepsTheSheet()
+        {
+            DoubleClick(Control<ListView>("lv_Prescription"), "1");
+            Control<TextBox>("txtTongMienGiam").Text = "";
+            Control<TextBox>("txtTienKhachNop").Text = "33000";
+            Assert.StartsWith("Lỗi không xác định", Answer(() => Click("bntXuatThuoc"), Close));
+            Assert.Equal(2, Lines.Items.Count);
+
+            Click("bntHuyXuatThuoc");
+            Click("bntTaoPhieu");
+            DoubleClick(Control<ListView>("lvMedicine"), "T003");
+            Control<TextBox>("txtTienKhachNop").Text = "";
+            Assert.StartsWith("Lỗi không xác định", Answer(() => Click("bntXuatThuoc"), Close));
+            Assert.Single(Lines.Items);
+            Assert.Empty(Data.Issues);
         }
 
         [Fact]

@@ -104,9 +104,24 @@ namespace StockManager.Tests
             Assert.Equal("Bạn cần chọn nhà cung cấp !", Answer(() => Click("bntOK"), Close));
 
             Click("bntHuyNhapThuoc");
-            NewReceipt();
+            NewReceipt("T001");
+            Answer(() => DoubleClick(Control<ListView>("lv_MedicineOfPrescription"), "Paracetamol 500mg"), Yes);
+            Assert.Equal("0", Text("txtTongTien"));
             Assert.Equal("Phiếu nhập của bạn chưa có loại thuốc nào !", Answer(() => Click("bntOK"), Close));
             Assert.Single(Data.Receipts);
+        }
+
+        [Fact]
+        public void FailedSaveIsShownAndKeepsTheReceiptOpen()
+        {
+            NewReceipt("T001");
+            Control<TextBox>("txtTongMienGiam").Text = "";
+            Assert.StartsWith("Lỗi không xác định", Answer(() => Click("bntOK"), Close));
+            Assert.Single(Data.Receipts);
+
+            Control<TextBox>("txtTongMienGiam").Text = "0";
+            Click("bntOK");
+            Assert.Equal(2, Data.Receipts.Count);
         }
 
         [Fact]
@@ -122,13 +137,16 @@ namespace StockManager.Tests
         }
 
         [Fact]
-        public void SearchBoxRefillsTheListWithMatchingPrescriptions()
+        public void SearchBoxNarrowsThePendingReceiptsWhichStillOpen()
         {
-            Control<TextBox>("txtTimKiemSoPhieu").Text = "2";
-
             ListView list = Control<ListView>("lv_Prescription");
-            Assert.Single(list.Items);
-            Assert.Equal(new[] { "2", "Đỗ Thị Lan" }, Row(list, "2"));
+            Control<TextBox>("txtTimKiemSoPhieu").Text = "2";
+            Assert.Empty(list.Items);
+
+            Control<TextBox>("txtTimKiemSoPhieu").Text = "1";
+            Assert.Equal(new[] { "1", "Công ty Dược Bình Minh" }, Row(list, "1"));
+            DoubleClick(list, "1");
+            Assert.Equal("Nhập bổ sung tháng 12", Text("txtMoTaDonThuoc"));
         }
     }
 }

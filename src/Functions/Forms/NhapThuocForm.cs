@@ -360,7 +360,8 @@ namespace StockManager.Functions.Forms
             if (isTaoMoiPhieu == true)
             {
                 LuuLaiNhapThuocChoBenhNhan();
-                isTaoMoiPhieu = false;
+                // A receipt that was not saved stays open.
+                if (isTaoMoiPhieu) return;
                 EnabledControl(false);
                 lv_Prescription.Enabled = true;
                 listPrescription_DetailPublic = new List<ChiTietNhapKhoThuocEntity>();
@@ -378,7 +379,8 @@ namespace StockManager.Functions.Forms
         /// <summary>
         /// Builds the receipt header and its detail lines and passes both to the service in one
         /// call. The unit price saved is Medicine.StorePrice, which only the price-column edit
-        /// changes.
+        /// changes. Once saved, the flag is cleared and the pending list reloaded; an error is
+        /// shown.
         /// </summary>
         private void LuuLaiNhapThuocChoBenhNhan()
         {
@@ -421,10 +423,16 @@ namespace StockManager.Functions.Forms
                 }
 
                 BusiService().ThemNhapKhoDuLieu(nhapKhoEntity, danhSachChiTietPhieuNhapThuoc);
+                isTaoMoiPhieu = false;
+                LoadPhieuChuaNhapKho(BusiService().SelectAllNhapKhoThuocByTrangThai(0));
             }
-            catch
+            catch (CommonException ex)
             {
-
+                ExMessageBox.Show(ExceptionTranslator.Translate(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (Exception ex)
+            {
+                ExMessageBox.Show(ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }        
 
@@ -520,10 +528,11 @@ namespace StockManager.Functions.Forms
         /// <summary>
         /// Sums the line-total column. Dots are stripped before parsing because the displayed
         /// numbers use "." as a group separator, e.g. "1.250.000" becomes 1250000. With no rows the
-        /// total box is left as it was.
+        /// total is 0.
         /// </summary>
         private void SummaryPayment()
         {
+            txtTongTien.Text = "0";
             if (lv_MedicineOfPrescription.Items.Count > 0)
             {
                 decimal Total = 0;
@@ -642,36 +651,22 @@ namespace StockManager.Functions.Forms
         }
 
 
+        /// <summary>
+        /// Narrows the pending-receipt list to the receipts whose number contains the text.
+        /// </summary>
         private void txtTimKiemSoPhieu_TextChanged(object sender, EventArgs e)
         {
             string seach = txtTimKiemSoPhieu.Text;
             
-            IList<PrescriptionEntity> listPrescription = new List<PrescriptionEntity>();
-
-            listPrescription = BusiService().SelectAllPrescriptionbySearch(seach);            
-
-            lv_Prescription.Items.Clear();
-            ListViewItem item = null;
-            if (listPrescription != null)
+            IList<NhapKhoThuocEntity> listThuocChuaNhapKho = new List<NhapKhoThuocEntity>();
+            foreach (NhapKhoThuocEntity phieu in BusiService().SelectAllNhapKhoThuocByTrangThai(0))
             {
-                for (int i = 0; i < listPrescription.Count; i++)
+                if (FunctionCommon.IntIdToString(phieu.Id).Contains(seach))
                 {
-                    item = new ListViewItem(FunctionCommon.IntIdToString(listPrescription[i].Id));
-                    // Prescriptions with PatientID 0 are shown with a fixed walk-in label instead
-                    // of a patient lookup.
-                    if (listPrescription[i].PatientID != 0)
-                    {
-                        item.SubItems.Add(BusiService().SelectPatientByIdWithNoPicture(listPrescription[i].PatientID).FullName);
-                    }
-                    else
-                    {
-                        item.SubItems.Add("Khách lẻ");
-                    }
-                    item.Tag = listPrescription[i];
-                    if (i == 0) item.Selected = true;
-                    lv_Prescription.Items.Add(item);
+                    listThuocChuaNhapKho.Add(phieu);
                 }
             }
+            LoadPhieuChuaNhapKho(listThuocChuaNhapKho);
         }
 
         /// <summary>
@@ -781,7 +776,7 @@ namespace StockManager.Functions.Forms
                         }
                         catch { }
                     }
-                    lv_MedicineOfPrescription.SelectedItems[0].Remove();
+                    if (lv_MedicineOfPrescription.SelectedItems.Count > 0) lv_MedicineOfPrescription.SelectedItems[0].Remove();
                     for (int i = 0; i < listPrescription_DetailPublic.Count; i++)
                     {
                         // The object casts force a reference comparison, so only this exact line

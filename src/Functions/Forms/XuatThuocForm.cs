@@ -16,7 +16,8 @@ namespace StockManager.Functions.Forms
     {
         /// <summary>
         /// True while a walk-in sheet is open. It decides which export path bntXuatThuoc_Click
-        /// takes. Tạo Phiếu sets it, and a walk-in export or loading a prescription clears it.
+        /// takes. Tạo Phiếu sets it, and a stored walk-in export or loading a prescription clears
+        /// it.
         /// </summary>
         bool isTaoMoiPhieu = false;
         /// <summary>
@@ -365,19 +366,18 @@ namespace StockManager.Functions.Forms
            
         }
         /// <summary>
-        /// After either export only the list view is cleared, and the form stays enabled.
+        /// Either export closes the sheet as Hủy does once it is stored, and leaves it open
+        /// otherwise.
         /// </summary>
         private void bntXuatThuoc_Click(object sender, EventArgs e)
         {
             if (isTaoMoiPhieu)
             {
                 XuatThuocChoKhachLe();
-                lv_MedicineOfPrescription.Items.Clear();
             }
             else
             {
                 XuatThuocChoBenhNhan();
-                lv_MedicineOfPrescription.Items.Clear();
             }
         }
         /// <summary>
@@ -494,11 +494,11 @@ namespace StockManager.Functions.Forms
         }
         /// <summary>
         /// Sums the column 4 texts after removing '.', so "12.000" and "30.000" add up to 42000
-        /// before it is formatted back. With no rows the method returns early and txtTongTien keeps
-        /// its previous text.
+        /// before it is formatted back. With no rows the total is 0.
         /// </summary>
         void SummaryPayment()
         {
+            txtTongTien.Text = "0";
             if (lv_MedicineOfPrescription.Items.Count != 0)
             {
                 decimal tongTien = new decimal(0);
@@ -513,7 +513,7 @@ namespace StockManager.Functions.Forms
         }
         /// <summary>
         /// Records a walk-in sale. Only the exact text "0" in the paid box is rejected with a
-        /// message. Any exception before or during the save is swallowed without a message.
+        /// message. Any exception before or during the save is shown, and the sheet stays open.
         /// </summary>
         void XuatThuocChoKhachLe()
         {
@@ -565,6 +565,7 @@ namespace StockManager.Functions.Forms
                     #endregion
                     BusiService().ThemXuatKhoDuLieu(xuatKho, chiTietXuatKho);
                     isTaoMoiPhieu = false;
+                    bntHuyXuatThuoc_Click(this, EventArgs.Empty);
                     #endregion
                 }
                 else
@@ -573,13 +574,19 @@ namespace StockManager.Functions.Forms
                     txtTienKhachNop.Focus();
                 }
             }
-            catch
+            catch (AppcationExceptions.CommonException ex)
             {
+                SupportLibrary.Forms.ExMessageBox.Show(Translator.ExceptionTranslator.Translate(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (System.Exception ex)
+            {
+                SupportLibrary.Forms.ExMessageBox.Show(Translator.ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
         /// Records the issue for a loaded prescription. Convert.ToInt32 throws on "", so a sheet
-        /// that was never loaded from the list cannot be saved. The exception is swallowed.
+        /// that was never loaded from the list cannot be saved. The exception is shown, and the
+        /// sheet stays open.
         /// </summary>
         void XuatThuocChoBenhNhan()
         {
@@ -626,6 +633,10 @@ namespace StockManager.Functions.Forms
                     }
                     #endregion
                     BusiService().ThemXuatKhoDuLieu(xuatKho, chiTietXuatKho);
+                    bntHuyXuatThuoc_Click(this, EventArgs.Empty);
+                    // The issued prescription leaves the list, so it cannot be loaded and issued
+                    // again.
+                    LoadDonThuocTheoBenhNhan(BusiService().SelectAllPrescriptionDaHoacChuaXuat(0));
                     #endregion
                 }
                 else
@@ -634,8 +645,13 @@ namespace StockManager.Functions.Forms
                     txtTienKhachNop.Focus();
                 }
             }
-            catch
+            catch (AppcationExceptions.CommonException ex)
             {
+                SupportLibrary.Forms.ExMessageBox.Show(Translator.ExceptionTranslator.Translate(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (System.Exception ex)
+            {
+                SupportLibrary.Forms.ExMessageBox.Show(Translator.ExceptionTranslator.UnknowException(ex), "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -929,7 +945,7 @@ namespace StockManager.Functions.Forms
                         {
                         }
                     }
-                    lv_MedicineOfPrescription.SelectedItems[0].Remove();
+                    if (lv_MedicineOfPrescription.SelectedItems.Count > 0) lv_MedicineOfPrescription.SelectedItems[0].Remove();
                     for (int i = 0; i < listPrescription_DetailPublic.Count; i++)
                     {
                         if (pre == listPrescription_DetailPublic[i])
