@@ -4,7 +4,6 @@ using BaseImplementModule.Commons.Module;
 using GenericCommandLink;
 using StockManager.Functions.Forms;
 using StockManager.Properties;
-using Resource = System.Drawing.Image;
 
 namespace StockManager
 {
@@ -32,7 +31,7 @@ namespace StockManager
             get { return "MD_09"; }
         }
 
-        public override Resource getModuleIcon()
+        public override System.Drawing.Image getModuleIcon()
         {
             return Resources.md_login_logo_on;
         }

@@ -6,7 +6,6 @@ using BaseImplementModule.Commons.Forms;
 using CommonVariables;
 using Entities;
 using ListViewSorter;
-using Resource = System.Drawing.Image;
 
 namespace StockManager.Functions.Forms
 {

@@ -656,12 +656,12 @@ namespace StockManager.Functions.Forms
         /// </summary>
         private void txtTimKiemSoPhieu_TextChanged(object sender, EventArgs e)
         {
-            string seach = txtTimKiemSoPhieu.Text;
+            string search = txtTimKiemSoPhieu.Text;
             
             IList<NhapKhoThuocEntity> listThuocChuaNhapKho = new List<NhapKhoThuocEntity>();
             foreach (NhapKhoThuocEntity phieu in BusiService().SelectAllNhapKhoThuocByTrangThai(0))
             {
-                if (FunctionCommon.IntIdToString(phieu.Id).Contains(seach))
+                if (FunctionCommon.IntIdToString(phieu.Id).Contains(search))
                 {
                     listThuocChuaNhapKho.Add(phieu);
                 }

@@ -184,7 +184,7 @@ namespace StockManager.Functions.Forms
 
         }
 
-        private void textBox19_TextChanged(object sender, EventArgs e)
+        private void txtMoTaDonThuoc_TextChanged(object sender, EventArgs e)
         {
 
         }
@@ -1528,7 +1528,7 @@ namespace StockManager.Functions.Forms
             this.txtMoTaDonThuoc.Name = "txtMoTaDonThuoc";
             this.txtMoTaDonThuoc.Size = new System.Drawing.Size(289, 56);
             this.txtMoTaDonThuoc.TabIndex = 9;
-            this.txtMoTaDonThuoc.TextChanged += new System.EventHandler(this.textBox19_TextChanged);
+            this.txtMoTaDonThuoc.TextChanged += new System.EventHandler(this.txtMoTaDonThuoc_TextChanged);
             // 
             // txtDienThoaiKH
             // 
