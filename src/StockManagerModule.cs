@@ -2,6 +2,7 @@ using System.Windows.Forms;
 using BaseImplementModule.Commons.Forms;
 using BaseImplementModule.Commons.Module;
 using GenericCommandLink;
+using StockManager.Commons;
 using StockManager.Functions.Forms;
 using StockManager.Properties;
 
@@ -15,7 +16,7 @@ namespace StockManager
     {
         public override string StartFunctionID
         {
-            get { return "MD_09_01"; }
+            get { return Constants.MATERIAL_FUNCTION_ID; }
         }
 
         protected override void InitModule()
@@ -28,7 +29,7 @@ namespace StockManager
 
         public override string ModuleID
         {
-            get { return "MD_09"; }
+            get { return Constants.MODULE_ID; }
         }
 
         public override System.Drawing.Image getModuleIcon()
@@ -191,9 +192,9 @@ namespace StockManager
         {
             // Each function's Tag holds its link, so the activation handlers can highlight the
             // matching link. The IDs must match the FunctionID values of the function classes.
-            Module.getFunctionWithId("MD_09_01").Tag = fVatLieuTieuHao;
-            Module.getFunctionWithId("MD_09_02").Tag = cmdNhapThuoc;
-            Module.getFunctionWithId("MD_09_03").Tag = cmdXuatThuoc;
+            Module.getFunctionWithId(Constants.MATERIAL_FUNCTION_ID).Tag = fVatLieuTieuHao;
+            Module.getFunctionWithId(Constants.NHAP_THUOC_ID).Tag = cmdNhapThuoc;
+            Module.getFunctionWithId(Constants.XUAT_THUOC_ID).Tag = cmdXuatThuoc;
 
             Module.OnActiveFunction += Module_OnActiveFunction;
             Module.OnUnActiveFunction += Module_OnUnActiveFunction;
@@ -236,17 +237,17 @@ namespace StockManager
 
         private void fVatLieuTieuHao_Click(object sender, System.EventArgs e)
         {
-            Module.activeWithFunction("MD_09_01");
+            Module.activeWithFunction(Constants.MATERIAL_FUNCTION_ID);
         }
 
         private void cmdNhapThuoc_Click(object sender, System.EventArgs e)
         {
-            Module.activeWithFunction("MD_09_02");
+            Module.activeWithFunction(Constants.NHAP_THUOC_ID);
         }
 
         private void cmdXuatThuoc_Click(object sender, System.EventArgs e)
         {
-            Module.activeWithFunction("MD_09_03");
+            Module.activeWithFunction(Constants.XUAT_THUOC_ID);
         }
     }
 }

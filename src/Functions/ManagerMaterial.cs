@@ -1,4 +1,5 @@
 using BaseImplementModule.Commons.Functions;
+using StockManager.Commons;
 using StockManager.Functions.Forms;
 
 namespace StockManager.Functions
@@ -15,7 +16,7 @@ namespace StockManager.Functions
 
         public override string FunctionID
         {
-            get { return "MD_09_01"; }
+            get { return Constants.MATERIAL_FUNCTION_ID; }
         }
 
         public override string FunctionName

@@ -1,4 +1,5 @@
 using BaseImplementModule.Commons.Functions;
+using StockManager.Commons;
 using StockManager.Functions.Forms;
 
 namespace StockManager.Functions
@@ -16,7 +17,7 @@ namespace StockManager.Functions
 
         public override string FunctionID
         {
-            get { return "MD_09_02"; }
+            get { return Constants.NHAP_THUOC_ID; }
         }
 
         public override string FunctionName

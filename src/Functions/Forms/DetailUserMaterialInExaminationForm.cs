@@ -6,6 +6,7 @@ using BaseImplementModule.Commons.Forms;
 using CommonVariables;
 using Entities;
 using ListViewSorter;
+using StockManager.Commons;
 
 namespace StockManager.Functions.Forms
 {
@@ -31,7 +32,7 @@ namespace StockManager.Functions.Forms
             InitializeComponent();
             // Shares its function ID with the consumables function, so it runs under that function
             // rather than one of its own.
-            FunctionID = "MD_09_01";
+            FunctionID = Constants.MATERIAL_FUNCTION_ID;
         }
 
         #region implement

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using BaseImplementModule.Commons.Forms;
+using StockManager.Commons;
 
 namespace StockManager.Functions.Forms
 {
@@ -18,7 +19,7 @@ namespace StockManager.Functions.Forms
         public MaterialManagerForm()
         {
             InitializeComponent();
-            FunctionID = "MD_09_01";
+            FunctionID = Constants.MATERIAL_FUNCTION_ID;
         }
 
         private void bt_ViewDetail_Click(object sender, EventArgs e)

@@ -13,6 +13,7 @@ using Entities;
 using Entities.Commons;
 using ISevicesLib;
 using ISevicesLib.Factories;
+using StockManager.Commons;
 using StockManager.Properties;
 using SupportLibrary.Forms;
 using Translator;
@@ -36,7 +37,7 @@ namespace StockManager.Functions.Forms
         public NhapThuocForm()
         {
             InitializeComponent();
-            FunctionID = "MD_09_02";
+            FunctionID = Constants.NHAP_THUOC_ID;
         }
 
         /// <summary>

@@ -9,6 +9,7 @@ using SupportLibrary.Forms;
 using ISevicesLib.Factories;
 using Entities;
 using Entities.Commons;
+using StockManager.Commons;
 
 namespace StockManager.Functions.Forms
 {
@@ -28,7 +29,7 @@ namespace StockManager.Functions.Forms
         public XuatThuocForm()
         {
             InitializeComponent();
-            FunctionID = "MD_09_03";
+            FunctionID = Constants.XUAT_THUOC_ID;
         }
 
         #region Bussiness Services
