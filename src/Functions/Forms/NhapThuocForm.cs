@@ -46,16 +46,12 @@ namespace StockManager.Functions.Forms
         /// </summary>
         public IParamServices ParamService()
         {
-            AbstractServiceFactory abstractServiceFactory = AbstractServiceFactory.getServiceFactory();
-            IParamServices paramServices = abstractServiceFactory.CreateParamServices();
-            return paramServices;
+            return AbstractServiceFactory.getServiceFactory().CreateParamServices();
         }
 
         public IBusinessServices BusiService()
         {
-            AbstractServiceFactory abstractServiceFactory = AbstractServiceFactory.getServiceFactory();
-            IBusinessServices businessServices = abstractServiceFactory.CreateBusinessServices();
-            return businessServices;
+            return AbstractServiceFactory.getServiceFactory().CreateBusinessServices();
         }
 
         public override void LoadData()
@@ -64,10 +60,9 @@ namespace StockManager.Functions.Forms
             LoadUnitLife();
             EnabledControl(false);
             Loadcbb_Doctor();
-            IList<NhapKhoThuocEntity> listThuocChuaNhapKho = new List<NhapKhoThuocEntity>();
             // Status 0 is the same value that saving writes into IsDaNhapKho, so this lists
             // receipts not yet received into stock.
-            listThuocChuaNhapKho = BusiService().SelectAllNhapKhoThuocByTrangThai(0);            
+            IList<NhapKhoThuocEntity> listThuocChuaNhapKho = BusiService().SelectAllNhapKhoThuocByTrangThai(0);            
             LoadPhieuChuaNhapKho(listThuocChuaNhapKho);           
         }
 
@@ -316,10 +311,9 @@ namespace StockManager.Functions.Forms
                 txtHangSanXuat.Text = entity.Country;
                 txtHanSuDung.Text = entity.ServiceLife.ToString();
                 cbbUnit.SelectedValue = entity.UnitLife;
-                decimal thanhTien = 0;
                 // Line total for the preview panel: the quantity box holds 1, so this equals the
                 // store price, e.g. 1 × 12000 = 12000.
-                thanhTien = txtSoLuong.Value * entity.StorePrice;
+                decimal thanhTien = txtSoLuong.Value * entity.StorePrice;
                 txtThanhTien.Text = thanhTien.ToString();
             }
             else
@@ -358,7 +352,7 @@ namespace StockManager.Functions.Forms
                 MessageBox.Show("Phiếu nhập của bạn chưa có loại thuốc nào !", "Đa khoa số", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            if (isTaoMoiPhieu == true)
+            if (isTaoMoiPhieu)
             {
                 LuuLaiNhapThuocChoBenhNhan();
                 // A receipt that was not saved stays open.
@@ -415,10 +409,10 @@ namespace StockManager.Functions.Forms
                     for (int i = 0; i < listPrescription_DetailPublic.Count; i++)
                     {
                         ChiTietNhapKhoThuocEntity chiTietPhieuNhapThuoc = new ChiTietNhapKhoThuocEntity();
-                        chiTietPhieuNhapThuoc.Don_Gia = Convert.ToDecimal(listPrescription_DetailPublic[i].Medicine.StorePrice);
+                        chiTietPhieuNhapThuoc.Don_Gia = listPrescription_DetailPublic[i].Medicine.StorePrice;
                         chiTietPhieuNhapThuoc.Huong_Dan_Su_Dung = listPrescription_DetailPublic[i].Huong_Dan_Su_Dung;
                         chiTietPhieuNhapThuoc.Ma_Thuoc = listPrescription_DetailPublic[i].Medicine.Id;
-                        chiTietPhieuNhapThuoc.So_Luong_Nhap = Convert.ToInt32(listPrescription_DetailPublic[i].So_Luong_Nhap);
+                        chiTietPhieuNhapThuoc.So_Luong_Nhap = listPrescription_DetailPublic[i].So_Luong_Nhap;
                         danhSachChiTietPhieuNhapThuoc.Add(chiTietPhieuNhapThuoc);
                     }
                 }
@@ -456,8 +450,7 @@ namespace StockManager.Functions.Forms
         {
             try
             {
-                ChiTietNhapKhoThuocEntity entity = new ChiTietNhapKhoThuocEntity();
-                entity = ParamMedicine_To_Prescription_Detail();
+                ChiTietNhapKhoThuocEntity entity = ParamMedicine_To_Prescription_Detail();
                 if (entity == null)
                     return;
                 if (listPrescription_DetailPublic != null)
@@ -501,8 +494,7 @@ namespace StockManager.Functions.Forms
             lv_MedicineOfPrescription.Items.Clear();
             for (int i = 0; i < listDonThuocChiTiet.Count; i++)
             {
-                ChiTietNhapKhoThuocEntity entity = new ChiTietNhapKhoThuocEntity();
-                entity = listDonThuocChiTiet[i];
+                ChiTietNhapKhoThuocEntity entity = listDonThuocChiTiet[i];
                 string giaBan = "";
                 FunctionCommon.ModifyNumber(entity.Don_Gia.ToString(), ref giaBan);
                 string thanhTien = "";
@@ -539,7 +531,7 @@ namespace StockManager.Functions.Forms
                 decimal Total = 0;
                 for (int i = 0; i < lv_MedicineOfPrescription.Items.Count; i++)
                 {
-                    Total += Convert.ToDecimal(lv_MedicineOfPrescription.Items[i].SubItems[4].Text.ToString().Replace(".", ""));
+                    Total += Convert.ToDecimal(lv_MedicineOfPrescription.Items[i].SubItems[4].Text.Replace(".", ""));
                     string strTotal = "";
                     FunctionCommon.ModifyNumber(Total.ToString(), ref strTotal);
                     txtTongTien.Text = strTotal;
@@ -591,8 +583,8 @@ namespace StockManager.Functions.Forms
                 if (e.Item.SubItems[2].Text != "")
                 {
                     // Group dots are stripped before parsing, e.g. "1.500" becomes 1500.
-                    soLuongTemp = Convert.ToInt32(e.DisplayText.ToString().Replace(".", ""));
-                    temp = Convert.ToDecimal(e.Item.SubItems[3].Text.ToString().Replace(".", ""));
+                    soLuongTemp = Convert.ToInt32(e.DisplayText.Replace(".", ""));
+                    temp = Convert.ToDecimal(e.Item.SubItems[3].Text.Replace(".", ""));
                     tongTemp = temp * soLuongTemp;
                     entity.So_Luong_Nhap = soLuongTemp;
                     // The quantity edit stores the shown price in SellPrice, while saving reads
@@ -622,8 +614,8 @@ namespace StockManager.Functions.Forms
                 {
                     // The reformatted price is parsed back after removing dots, e.g. "12.000"
                     // becomes 12000 × quantity.
-                    temp = Convert.ToDecimal(e.DisplayText.ToString().Replace(".", ""));
-                    soLuongTemp = Convert.ToInt32(e.Item.SubItems[2].Text.ToString().Replace(".", ""));
+                    temp = Convert.ToDecimal(e.DisplayText.Replace(".", ""));
+                    soLuongTemp = Convert.ToInt32(e.Item.SubItems[2].Text.Replace(".", ""));
                     tongTemp = temp * soLuongTemp;
                     entity.So_Luong_Nhap = soLuongTemp;
                     // This is the price the save step reads into Don_Gia.
@@ -638,7 +630,6 @@ namespace StockManager.Functions.Forms
             {
                 if (e.DisplayText != "")
                 {
-                    e.DisplayText = e.DisplayText;
                     entity.Huong_Dan_Su_Dung = e.DisplayText;
                 }
                 else
@@ -696,8 +687,7 @@ namespace StockManager.Functions.Forms
                 txtSoPhieu.Text =FunctionCommon.IntIdToString(temp.Id);
                 txtMaNhaCungCap.Text = temp.Id.ToString();
 
-                SupplierEntity entitySupplier = new SupplierEntity();
-                entitySupplier = ParamService().SelectSupplierById(temp.Ma_Nha_Cung_Cap, true);
+                SupplierEntity entitySupplier = ParamService().SelectSupplierById(temp.Ma_Nha_Cung_Cap, true);
                 txtTenKhachHang.Text = entitySupplier.Supplier_Name;
                 txtDiaChiKH.Text = entitySupplier.Supplier_Address;
                 txtMaNhaCungCap.Text = entitySupplier.Id.ToString();
@@ -780,9 +770,7 @@ namespace StockManager.Functions.Forms
                     if (lv_MedicineOfPrescription.SelectedItems.Count > 0) lv_MedicineOfPrescription.SelectedItems[0].Remove();
                     for (int i = 0; i < listPrescription_DetailPublic.Count; i++)
                     {
-                        // The object casts force a reference comparison, so only this exact line
-                        // is removed, not another entity that compares equal.
-                        if ((object)entity == (object)listPrescription_DetailPublic[i])
+                        if (entity == listPrescription_DetailPublic[i])
                         { 
                             listPrescription_DetailPublic.Remove(listPrescription_DetailPublic[i]);
                         }

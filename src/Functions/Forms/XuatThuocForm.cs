@@ -39,17 +39,11 @@ namespace StockManager.Functions.Forms
         /// </summary>
         public ISevicesLib.IParamServices ParamService()
         {
-            AbstractServiceFactory objFactory;
-            objFactory = AbstractServiceFactory.getServiceFactory();
-            ISevicesLib.IParamServices svc = objFactory.CreateParamServices();
-            return svc;
+            return AbstractServiceFactory.getServiceFactory().CreateParamServices();
         }
         public ISevicesLib.IBusinessServices BusiService()
         {
-            AbstractServiceFactory objFactory;
-            objFactory = AbstractServiceFactory.getServiceFactory();
-            ISevicesLib.IBusinessServices svc = objFactory.CreateBusinessServices();
-            return svc;
+            return AbstractServiceFactory.getServiceFactory().CreateBusinessServices();
         }
         #endregion
 
@@ -62,8 +56,7 @@ namespace StockManager.Functions.Forms
             HienThiDanhSachThuoc();
             LoadUnitLife();
             EnabledControl(false);
-            IList<PrescriptionEntity> lstPrescriptionEntity = new List<PrescriptionEntity>();
-            lstPrescriptionEntity = BusiService().SelectAllPrescriptionDaHoacChuaXuat(0);
+            IList<PrescriptionEntity> lstPrescriptionEntity = BusiService().SelectAllPrescriptionDaHoacChuaXuat(0);
             LoadDonThuocTheoBenhNhan(lstPrescriptionEntity);
             Loadcbb_Doctor();
         }
@@ -72,11 +65,9 @@ namespace StockManager.Functions.Forms
         {
             try
             {
-                ISevicesLib.Factories.AbstractServiceFactory objFactory;
-                objFactory = ISevicesLib.Factories.AbstractServiceFactory.getServiceFactory();
+                AbstractServiceFactory objFactory = AbstractServiceFactory.getServiceFactory();
                 ISevicesLib.IBusinessServices busiService = objFactory.CreateBusinessServices();
-                IList<EmployeeEntity> employeeList;
-                employeeList = busiService.SelectEmployeeByGroupState(2);
+                IList<EmployeeEntity> employeeList = busiService.SelectEmployeeByGroupState(2);
 
                 #region Sap Xep Theo Ten
                 // Exchange sort by FullName, case-insensitive through ToUpper and culture-aware
@@ -160,8 +151,7 @@ namespace StockManager.Functions.Forms
         {
             lvMedicine.Items.Clear();
             ListViewItem lvi = null;
-            ISevicesLib.Factories.AbstractServiceFactory objFactory;
-            objFactory = ISevicesLib.Factories.AbstractServiceFactory.getServiceFactory();
+            AbstractServiceFactory objFactory = AbstractServiceFactory.getServiceFactory();
             ISevicesLib.IParamServices paramService = objFactory.CreateParamServices();
             IList<MedicineEntity> data = paramService.SelectAllMedicine();
             for (int i = 0; i < data.Count; i++)
@@ -222,8 +212,7 @@ namespace StockManager.Functions.Forms
                 txtHangSanXuat.Text = entity.Country;
                 txtHanSuDung.Text = entity.ServiceLife.ToString();
                 cbbUnit.SelectedValue = entity.UnitLife;
-                decimal temp = new decimal(0);
-                temp = txtSoLuong.Value * entity.SellPrice;
+                decimal temp = txtSoLuong.Value * entity.SellPrice;
                 txtThanhTien.Text = temp.ToString();
 
             }
@@ -246,8 +235,7 @@ namespace StockManager.Functions.Forms
         {
             try
             {
-                decimal temp = new decimal(0);
-                temp = txtSoLuong.Value * Convert.ToDecimal(txtDonGia.Text);
+                decimal temp = txtSoLuong.Value * Convert.ToDecimal(txtDonGia.Text);
                 txtThanhTien.Text = temp.ToString();
             }
             catch
@@ -263,8 +251,7 @@ namespace StockManager.Functions.Forms
             {
                 try
                 {
-                    decimal temp = new decimal(0);
-                    temp = txtSoLuong.Value * Convert.ToDecimal(txtDonGia.Text);
+                    decimal temp = txtSoLuong.Value * Convert.ToDecimal(txtDonGia.Text);
                     txtThanhTien.Text = temp.ToString();
                 }
                 catch
@@ -282,8 +269,7 @@ namespace StockManager.Functions.Forms
             {
                 try
                 {
-                    decimal temp = new decimal(0);
-                    temp = txtSoLuong.Value * Convert.ToDecimal(txtDonGia.Text);
+                    decimal temp = txtSoLuong.Value * Convert.ToDecimal(txtDonGia.Text);
                     txtThanhTien.Text = temp.ToString();
                 }
                 catch
@@ -319,18 +305,17 @@ namespace StockManager.Functions.Forms
         private void txtTimKiemThuoc_TextChanged(object sender, EventArgs e)
         {
             string medicineName = txtTimKiemThuoc.Text;
-            IList<MedicineEntity> lisMedicineByName = new List<MedicineEntity>();
-            lisMedicineByName = ParamService().SelectMedicineRecordByName(medicineName);
+            IList<MedicineEntity> listMedicineByName = ParamService().SelectMedicineRecordByName(medicineName);
             lvMedicine.Items.Clear();
             ListViewItem lvi = null;
-            if (lisMedicineByName != null)
+            if (listMedicineByName != null)
             {
-                for (int i = 0; i < lisMedicineByName.Count; i++)
+                for (int i = 0; i < listMedicineByName.Count; i++)
                 {
-                    lvi = new ListViewItem(lisMedicineByName[i].MedicineCode);
-                    lvi.SubItems.Add(lisMedicineByName[i].MedicineName);
-                    lvi.SubItems.Add(lisMedicineByName[i].So_Luong_Ton.ToString());
-                    lvi.Tag = lisMedicineByName[i];
+                    lvi = new ListViewItem(listMedicineByName[i].MedicineCode);
+                    lvi.SubItems.Add(listMedicineByName[i].MedicineName);
+                    lvi.SubItems.Add(listMedicineByName[i].So_Luong_Ton.ToString());
+                    lvi.Tag = listMedicineByName[i];
                     if (i == 0) lvi.Selected = true;
                     lvMedicine.Items.Add(lvi);
                 }
@@ -417,8 +402,7 @@ namespace StockManager.Functions.Forms
                 txtSoPhieu.Text = Communication.Commons.Defines.FunctionCommon.IntIdToString(pres.Id);
                 txtMaDonThuoc.Text = pres.Id.ToString();
                 #region LoadThongTinBenhNhan
-                PatientEntity patient = new PatientEntity();
-                patient = BusiService().SelectPatientByIdWithNoPicture(pres.PatientID);
+                PatientEntity patient = BusiService().SelectPatientByIdWithNoPicture(pres.PatientID);
                 txtTenKhachHang.Text = patient.FullName;
                 txtDiaChiKH.Text = patient.Address;
                 // txtMaBenhNhan and txtMaDonThuoc are hidden. They carry the ids that
@@ -476,8 +460,7 @@ namespace StockManager.Functions.Forms
             lv_MedicineOfPrescription.Items.Clear();
             for (int i = 0; i < listDonThuocChiTiet.Count; i++)
             {
-                Prescription_DetailEntity prescriptionDetail = new Prescription_DetailEntity();//tạo đối tượng cảnh trong đơn thuốc
-                prescriptionDetail = listDonThuocChiTiet[i];
+                Prescription_DetailEntity prescriptionDetail = listDonThuocChiTiet[i];//tạo đối tượng cảnh trong đơn thuốc
                 string unitPrice = "";//Giá bán của một loại thuốc
                 Communication.Commons.Defines.FunctionCommon.ModifyNumber(prescriptionDetail.Medicine.SellPrice.ToString(), ref unitPrice);
                 string prices = "";//thành tiền
@@ -502,10 +485,10 @@ namespace StockManager.Functions.Forms
             txtTongTien.Text = "0";
             if (lv_MedicineOfPrescription.Items.Count != 0)
             {
-                decimal tongTien = new decimal(0);
+                decimal tongTien = 0;
                 for (int i = 0; i < lv_MedicineOfPrescription.Items.Count; i++)
                 {
-                    tongTien += Convert.ToDecimal(lv_MedicineOfPrescription.Items[i].SubItems[4].Text.ToString().Replace(".", ""));//Tổng Tiền
+                    tongTien += Convert.ToDecimal(lv_MedicineOfPrescription.Items[i].SubItems[4].Text.Replace(".", ""));//Tổng Tiền
                     string surplus = "";//Tổng tiền
                     Communication.Commons.Defines.FunctionCommon.ModifyNumber(tongTien.ToString(), ref surplus);
                     txtTongTien.Text = surplus;
@@ -702,16 +685,16 @@ namespace StockManager.Functions.Forms
                 {
                     e.DisplayText = "0";
                 }
-                decimal unitPrice = new decimal(0);
-                decimal prices = new decimal(0);
+                decimal unitPrice = 0;
+                decimal prices = 0;
                 int count = 0;
                 if (e.Item.SubItems[2].Text != "")
                 {
                     // '.' is treated as a thousands mark and removed, so quantity "1.000" becomes
                     // 1000 and price "12.000" becomes 12000. For quantity 3 at that price the line
                     // total is 36000.
-                    count = Convert.ToInt32(e.DisplayText.ToString().Replace(".", ""));
-                    unitPrice = Convert.ToDecimal(e.Item.SubItems[3].Text.ToString().Replace(".", ""));
+                    count = Convert.ToInt32(e.DisplayText.Replace(".", ""));
+                    unitPrice = Convert.ToDecimal(e.Item.SubItems[3].Text.Replace(".", ""));
                     prices = unitPrice * count;
                     pre.Quantity = count;
                     // Both quantity and price are stored back each time, so the entity always
@@ -736,13 +719,13 @@ namespace StockManager.Functions.Forms
                 }
                 else
                     e.DisplayText = "0";
-                decimal unitPrices = new decimal(0);
-                decimal prices = new decimal(0);
+                decimal unitPrices = 0;
+                decimal prices = 0;
                 int count = 0;
                 if (e.Item.SubItems[2].Text != "")
                 {
-                    unitPrices = Convert.ToDecimal(e.DisplayText.ToString().Replace(".", ""));
-                    count = Convert.ToInt32(e.Item.SubItems[2].Text.ToString().Replace(".", ""));
+                    unitPrices = Convert.ToDecimal(e.DisplayText.Replace(".", ""));
+                    count = Convert.ToInt32(e.Item.SubItems[2].Text.Replace(".", ""));
                     prices = unitPrices * count;
                     pre.Quantity = count;
                     pre.Medicine.SellPrice = unitPrices;
@@ -758,7 +741,6 @@ namespace StockManager.Functions.Forms
             {
                 if (e.DisplayText != "")
                 {
-                    e.DisplayText = e.DisplayText;
                     pre.Direction = e.DisplayText;
                 }
                 else
@@ -780,8 +762,7 @@ namespace StockManager.Functions.Forms
         private void txtTimKiemSoPhieu_TextChanged(object sender, EventArgs e)
         {
             string textSearch = txtTimKiemSoPhieu.Text;
-            IList<PrescriptionEntity> listPrescription = new List<PrescriptionEntity>();
-            listPrescription = BusiService().SelectAllPrescriptionbySearch(textSearch);
+            IList<PrescriptionEntity> listPrescription = BusiService().SelectAllPrescriptionbySearch(textSearch);
             lv_Prescription.Items.Clear();
             ListViewItem lvi = null;
             if (listPrescription != null)
@@ -817,8 +798,7 @@ namespace StockManager.Functions.Forms
         {
             try
             {
-                Prescription_DetailEntity pre = new Prescription_DetailEntity();
-                pre = ParamMedicine_To_Prescription_Detail();
+                Prescription_DetailEntity pre = ParamMedicine_To_Prescription_Detail();
                 // kiem tra thuoc nay da ton tai trong don chua
                 if (pre == null) return;
                 if (listPrescription_DetailPublic != null)
