@@ -89,10 +89,7 @@ namespace StockManager.Functions.Forms
         {
             try
             {
-                AbstractServiceFactory abstractServiceFactory = AbstractServiceFactory.getServiceFactory();
-                IBusinessServices businessServices = abstractServiceFactory.CreateBusinessServices();
-
-                IList<EmployeeEntity> listDoctor = businessServices.SelectEmployeeByGroupState(2);
+                IList<EmployeeEntity> listDoctor = BusiService().SelectEmployeeByGroupState(2);
 
                 EmployeeEntity tempEmp = null;
                 // Exchange sort by upper-cased full name, so the combo shows names alphabetically
@@ -173,9 +170,7 @@ namespace StockManager.Functions.Forms
         {
             lvMedicine.Items.Clear();
             ListViewItem item = null;
-            AbstractServiceFactory abstractServiceFactory = AbstractServiceFactory.getServiceFactory();
-            IParamServices paramServices = abstractServiceFactory.CreateParamServices();
-            IList<MedicineEntity> listMedicine = paramServices.SelectAllMedicine();
+            IList<MedicineEntity> listMedicine = ParamService().SelectAllMedicine();
             for (int i = 0; i < listMedicine.Count; i++)
             {
                 item = new ListViewItem(listMedicine[i].MedicineCode);

@@ -65,9 +65,7 @@ namespace StockManager.Functions.Forms
         {
             try
             {
-                AbstractServiceFactory objFactory = AbstractServiceFactory.getServiceFactory();
-                ISevicesLib.IBusinessServices busiService = objFactory.CreateBusinessServices();
-                IList<EmployeeEntity> employeeList = busiService.SelectEmployeeByGroupState(2);
+                IList<EmployeeEntity> employeeList = BusiService().SelectEmployeeByGroupState(2);
 
                 #region Sap Xep Theo Ten
                 // Exchange sort by FullName, case-insensitive through ToUpper and culture-aware
@@ -151,9 +149,7 @@ namespace StockManager.Functions.Forms
         {
             lvMedicine.Items.Clear();
             ListViewItem lvi = null;
-            AbstractServiceFactory objFactory = AbstractServiceFactory.getServiceFactory();
-            ISevicesLib.IParamServices paramService = objFactory.CreateParamServices();
-            IList<MedicineEntity> data = paramService.SelectAllMedicine();
+            IList<MedicineEntity> data = ParamService().SelectAllMedicine();
             for (int i = 0; i < data.Count; i++)
             {
                 lvi = new ListViewItem(data[i].MedicineCode);
